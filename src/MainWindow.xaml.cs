@@ -1775,6 +1775,7 @@ namespace GallaDor
                         Connect.Content = "Disconnect";
                         Connect.ToolTip = "Press to disconnect the sniffer";
                         com_list.IsEnabled = false;
+                        Scan_Port.IsEnabled = false;
                         baudrate.IsEnabled = false;
 
                         try
@@ -1818,6 +1819,7 @@ namespace GallaDor
                             com_port.DiscardOutBuffer();
                             com_port.Close();
                             com_list.IsEnabled = true;
+                            Scan_Port.IsEnabled = true;
                             baudrate.IsEnabled = true;
                             Connect.Content = "Connect";
                             Connect.ToolTip = "Press to connect the selected sniffer";
@@ -1833,7 +1835,7 @@ namespace GallaDor
                             data_rate.IsEnabled = false;
                             start.IsEnabled = false;
                             stop.IsEnabled = false;
-                            save.IsEnabled = true;
+                            save.IsEnabled = false;
                             pause.IsEnabled = false;
                             sniffer_capture_state = sniffer_commands.DISCONNECT;
 
@@ -2572,8 +2574,8 @@ namespace GallaDor
                 if (wireshark_bin_write != null)
                 {
                     // Timestamps are seconds and microseconds since 1970-01-01
-                    // (pcap_wireshark_old_start_time), based on local time.
-                    DateTime current_time = DateTime.Now;
+                    // (pcap_wireshark_old_start_time), in UTC.
+                    DateTime current_time = DateTime.UtcNow;
                     us_packet_time = 0;
                     TimeSpan delta_ts = current_time.Subtract(pcap_wireshark_old_start_time);
                     wireshark_bin_write.Write((UInt32)delta_ts.TotalSeconds);
