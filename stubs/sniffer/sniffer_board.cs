@@ -50,46 +50,53 @@ namespace GallaDor
                 sniffer_commands command = (sniffer_commands)payload[0];
                 byte argument = (payload.Length > 1) ? payload[1] : (byte)0;
                 Console.WriteLine("<- " + command + " " + argument);
+                // Each answered command replies [command, byte]; the set and capture commands
+                // reply status 1. Any other command gets no reply.
+                int reply = -1;
                 lock (capture_lock)
                 {
                     switch (command)
                     {
                         case sniffer_commands.GET_SNIFFER_BOARD_INFO:
-                            send_frame(new byte[] { (byte)command, board });
+                            reply = board;
                             break;
                         case sniffer_commands.GET_RADIO_TYPE:
-                            send_frame(new byte[] { (byte)command, radio });
+                            reply = radio;
                             break;
                         case sniffer_commands.GET_FW_RADIO:
-                            send_frame(new byte[] { (byte)command, fw_radio });
+                            reply = fw_radio;
                             break;
                         case sniffer_commands.GET_SNIFFER_FIRMWARE_VER:
-                            send_frame(new byte[] { (byte)command, firmware_version });
+                            reply = firmware_version;
                             break;
                         case sniffer_commands.SET_CHANNEL:
                             channel = argument;
-                            send_frame(new byte[] { (byte)command, 1 });
+                            reply = 1;
                             break;
                         case sniffer_commands.SET_CHANNEL_PAGE:
                             channel_page = argument;
-                            send_frame(new byte[] { (byte)command, 1 });
+                            reply = 1;
                             break;
                         case sniffer_commands.START_CAPTURE:
                             packet_counter = 1;
                             capturing = true;
-                            send_frame(new byte[] { (byte)command, 1 });
+                            reply = 1;
                             break;
                         case sniffer_commands.RESUME_CAPTURE:
                             capturing = true;
-                            send_frame(new byte[] { (byte)command, 1 });
+                            reply = 1;
                             break;
                         case sniffer_commands.PAUSE_CAPTURE:
                         case sniffer_commands.STOP_CAPTURE:
                             capturing = false;
-                            send_frame(new byte[] { (byte)command, 1 });
+                            reply = 1;
                             break;
                         default:
                             break;
+                    }
+                    if (reply >= 0)
+                    {
+                        send_frame(new byte[] { (byte)command, (byte)reply });
                     }
                 }
             }
