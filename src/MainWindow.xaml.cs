@@ -1678,9 +1678,9 @@ namespace GallaDor
             }
             else
             {
-                // Pause also leaves the sniffer streaming state open, so it is stopped before the
+                // Pause and resume also leave the sniffer streaming state open, so it is stopped before the
                 // port is closed.
-                if (sniffer_capture_state == sniffer_commands.START_CAPTURE || sniffer_capture_state == sniffer_commands.PAUSE_CAPTURE)
+                if (sniffer_capture_state == sniffer_commands.START_CAPTURE || sniffer_capture_state == sniffer_commands.PAUSE_CAPTURE || sniffer_capture_state == sniffer_commands.RESUME_CAPTURE)
                 {
                     send_stop_capture();
                     wireshark_close();
@@ -2484,7 +2484,7 @@ namespace GallaDor
 
         private void Connect_Wireshark_Click(object sender, RoutedEventArgs e)
         {
-            if (sniffer_capture_state == sniffer_commands.START_CAPTURE)
+            if (sniffer_capture_state == sniffer_commands.START_CAPTURE || sniffer_capture_state == sniffer_commands.RESUME_CAPTURE)
             {
                 MessageBox.Show("Sniffer capture is in progress either Pause or Stop to close the wireshark", "Sniffer capture in progress", MessageBoxButton.OK, MessageBoxImage.Warning);
             }
@@ -2973,7 +2973,7 @@ namespace GallaDor
 
         private void Window_Close_handler()
         {
-            if (sniffer_capture_state == sniffer_commands.START_CAPTURE)
+            if (sniffer_capture_state == sniffer_commands.START_CAPTURE || sniffer_capture_state == sniffer_commands.RESUME_CAPTURE)
             {
                 send_stop_capture();
                 wireshark_close();
@@ -2982,7 +2982,7 @@ namespace GallaDor
 
         private void MainWindow_Closing(object sender, System.EventArgs e)
         {
-            if (sniffer_capture_state == sniffer_commands.START_CAPTURE)
+            if (sniffer_capture_state == sniffer_commands.START_CAPTURE || sniffer_capture_state == sniffer_commands.RESUME_CAPTURE)
             {
                 Window_Close_handler();
             }
