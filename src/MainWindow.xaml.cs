@@ -1788,13 +1788,16 @@ namespace GallaDor
                             // Connect_Click checks this value to decide whether to continue.
                             com_port_status = port_state;
                         }
-                        catch (ArgumentOutOfRangeException)
+                        catch (Exception error)
                         {
-                            throw new ArgumentOutOfRangeException();
-                        }
-                        catch (System.IO.IOException)
-                        {
-                            throw new System.IO.IOException();
+                            // The port is in use or unavailable: com_port_status stays COM_CLOSE
+                            // and the controls return to their disconnected state.
+                            Connect.Content = "Connect";
+                            Connect.ToolTip = "Press to connect the selected sniffer";
+                            com_list.IsEnabled = true;
+                            Scan_Port.IsEnabled = true;
+                            baudrate.IsEnabled = true;
+                            MessageBox.Show(error.Message, "Sniffer Port Open Failed", MessageBoxButton.OK, MessageBoxImage.Error);
                         }
 
                         // DTR is always raised. RTS is raised only when no hardware handshake is
@@ -1912,13 +1915,13 @@ namespace GallaDor
             {
                 com_port.Write(bytesToSend, 0, tx_len);
             }
+            // A closed or lost port sends nothing, so the waiting caller reports its connection
+            // timeout.
             catch (System.InvalidOperationException)
             {
-                throw new System.InvalidOperationException();
             }
             catch (System.IO.IOException)
             {
-                throw new System.IO.IOException();
             }
         }
         /** @brief Incoming data parser
@@ -2372,7 +2375,11 @@ namespace GallaDor
                         fw_in_float = ((float)(sniffer_firmware_version / 100.0)).ToString("00.00");
                         connected_sniffer_firmware_ver = sniffer_firmware_version;
                         string fw_in_float_str = fw_in_float.ToString();
+                        this.Dispatcher.BeginInvoke(
+                (Action)(() =>
+                {
                         MessageBox.Show("Connected Sniffer Firmware version v" + fw_in_float_str + " is not compatible. Please disconnect and update the firmware manually", "Incompatible Firmware Version", MessageBoxButton.OK, MessageBoxImage.Error);
+                }));
                     }
                     timeout_handle.Set();
                     break;
@@ -2642,7 +2649,7 @@ namespace GallaDor
             saveDlg.RestoreDirectory = true;
             saveDlg.Title = "Do you want save Wireshark capture Packet";
             saveDlg.DefaultExt = "cap";
-            saveDlg.InitialDirectory = Convert.ToString(System.Environment.SpecialFolder.Personal);
+            saveDlg.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             saveDlg.FileName = "Wireshark";
             saveDlg.Filter = "Wireshark-libpcap (*.cap)|*.*";
             saveDlg.FilterIndex = 1;
@@ -2693,11 +2700,13 @@ namespace GallaDor
             try
             {
                 // The writer and the pipe are both torn down, so the next wireshark_start must
-                // create new ones.
-                wspipe.Disconnect();
-                wireshark_bin_write.Close();
+                // create new ones. A pipe that Wireshark never connected to has nothing to
+                // disconnect, and no writer exists before the first connection.
+                if (wspipe.IsConnected)
+                    wspipe.Disconnect();
+                wireshark_bin_write?.Close();
                 wspipe.Close();
-                wireshark_bin_write.Dispose();
+                wireshark_bin_write?.Dispose();
                 wspipe.Dispose();
                 wireshark_pipe_status = false;
             }
@@ -2956,7 +2965,7 @@ namespace GallaDor
             saveDlg.RestoreDirectory = true;
             saveDlg.Title = "Do you want save Wireshark capture Packet";
             saveDlg.DefaultExt = "cap";
-            saveDlg.InitialDirectory = Convert.ToString(System.Environment.SpecialFolder.Personal);
+            saveDlg.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             saveDlg.FileName = "Wireshark";
             saveDlg.Filter = "Wireshark-libpcap (*.cap)|*.*";
             saveDlg.FilterIndex = 1;
@@ -3013,6 +3022,7 @@ namespace GallaDor
                 else
                 {
                     MessageBox.Show("Wireshark is closed manually. It is not possible to save captured the data", "Sniffer captured data lost", MessageBoxButton.OK, MessageBoxImage.Information);
+                    close_sniffer_interface();
                 }
             }
         }
