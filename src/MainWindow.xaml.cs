@@ -1651,7 +1651,7 @@ namespace GallaDor
                     ret = get_board_info();
                     if (ret == true)
                     {
-                        ret = get_readio_type();
+                        ret = get_radio_type();
 
                         if (ret == true)
                         {
@@ -2174,7 +2174,7 @@ namespace GallaDor
             return comports;
         }
 
-        private bool get_readio_type()
+        private bool get_radio_type()
         {
             byte[] sni = new byte[255];
             // teltarex_radio_type and radio are parallel arrays of nine entries, as are
@@ -2239,7 +2239,7 @@ namespace GallaDor
             int ch_min, ch_max;
             int page_len = 0;
             int i = 0;
-            // The lookup key is the text that get_readio_type put in Radio_Type. It must equal a
+            // The lookup key is the text that get_radio_type put in Radio_Type. It must equal a
             // Transcevier Name attribute in xml_trx exactly, or the error message below is shown.
             string radio_name = (string)(Radio_Type.Content);
             List<string> channels = new List<string>();
@@ -2727,7 +2727,7 @@ namespace GallaDor
             // channel and page.
             if (sniffer_capture_state == sniffer_commands.PAUSE_CAPTURE)
             {
-                resume_Click();
+                send_resume_capture();
                 start.IsEnabled = false;
                 pause.IsEnabled = true;
                 stop.IsEnabled = true;
@@ -2822,7 +2822,7 @@ namespace GallaDor
 
         }
 
-        private bool resume_Click()
+        private bool send_resume_capture()
         {
             byte[] sni = new byte[255];
 
