@@ -2045,7 +2045,7 @@ namespace GallaDor
             // Each call adds another Elapsed handler. The handler stops the timer after its first
             // tick, so gtimer_running reads true only until the first interval has passed.
             gtimer.AutoReset = true;
-            gtimer.Interval = (int)mstime;
+            gtimer.Interval = mstime;
             gtimer.Elapsed += new ElapsedEventHandler(gtimer_elapsed);
             gtimer.Enabled = true;
             gtimer_running = true;
@@ -2326,7 +2326,7 @@ namespace GallaDor
             }
             finally
             {
-                if (reader != null) ((IDisposable)reader).Dispose();
+                if (reader != null) reader.Dispose();
             }
         }
 
@@ -2360,7 +2360,7 @@ namespace GallaDor
                 case sniffer_commands.GET_SNIFFER_FIRMWARE_VER:
                     // The version is a single byte in hundredths and is compared against the
                     // compatible list.
-                    sniffer_firmware_version = (uint)serial_rx_state_buf[3];
+                    sniffer_firmware_version = serial_rx_state_buf[3];
                     connected_sniffer_firmware_ver = 0;
                     for (i = 0; i < sniffer_firmware_ver.Length; i++)
                     {
@@ -2471,11 +2471,11 @@ namespace GallaDor
                     timeout_handle.Set();
                     break;
                 case sniffer_commands.GET_FW_RADIO:
-                    fw_radio_type = (byte)serial_rx_state_buf[3];
+                    fw_radio_type = serial_rx_state_buf[3];
                     timeout_handle.Set();
                     break;
                 case sniffer_commands.GET_RADIO_TYPE:
-                    radio_type = (byte)serial_rx_state_buf[3];
+                    radio_type = serial_rx_state_buf[3];
                     timeout_handle.Set();
                     break;
                 default:
@@ -2606,10 +2606,10 @@ namespace GallaDor
                         // byte, plus one further byte.
                         wireshark_bin_write.Write(sniffer_data[k + 4]);
                     }
-                    packet_len = (byte)sniffer_data[0];
+                    packet_len = sniffer_data[0];
                     // The sniffer's running packet counter is little-endian in the last four data
                     // bytes, at indices len - 3 to len. For example, bytes 05 00 00 00 give 5.
-                    captured_packet = (uint)(sniffer_data[packet_len - 3] | (uint)(sniffer_data[packet_len - 2] << 8) | (uint)(sniffer_data[packet_len - 1] << 16) | (uint)(sniffer_data[packet_len] << 24));
+                    captured_packet = sniffer_data[packet_len - 3] | (uint)(sniffer_data[packet_len - 2] << 8) | (uint)(sniffer_data[packet_len - 1] << 16) | (uint)(sniffer_data[packet_len] << 24);
                     // A gap in the counter is counted as drops. For example, previous 5 and
                     // current 9 add 3 missed packets.
                     if ((previous_captured_count + 1) < captured_packet)
