@@ -1671,9 +1671,6 @@ namespace GallaDor
                         wireshark_close();
                     }
                     serial_port_handler(serial_port_state.COM_CLOSE);
-                    if (com_port_status == serial_port_state.COM_CLOSE)
-                    {
-                    }
                 }
             }
             else
@@ -1686,9 +1683,6 @@ namespace GallaDor
                     wireshark_close();
                 }
                 serial_port_handler(serial_port_state.COM_CLOSE);
-                if (com_port_status == serial_port_state.COM_CLOSE)
-                {
-                }
             }
         }
 
@@ -1696,17 +1690,11 @@ namespace GallaDor
         {
             // Changing the port clears the channel, page and data-rate lists and the identified
             // radio, because they belong to the previously selected sniffer.
-            List<string> channels = new List<string>();
-            List<string> channelpages = new List<string>();
-            List<string> datarates = new List<string>();
-            channels = null;
-            channelpages = null;
-            datarates = null;
             radio_type = 0;
             fw_radio_type = 0;
-            channel.ItemsSource = channels;
-            channel_page.ItemsSource = channelpages;
-            data_rate.ItemsSource = datarates;
+            channel.ItemsSource = null;
+            channel_page.ItemsSource = null;
+            data_rate.ItemsSource = null;
             teltarex_sniffer_guide.Text = "Press \"Connect\" button to establish the connection. Once the connection established, it will show up the firmware version and connected teltarex board information. etc";
             start.IsEnabled = false;
 
@@ -1748,11 +1736,9 @@ namespace GallaDor
         /// </summary>
         List<String> teltarex_comports()
         {
-            List<String> idkeys1 = new List<string>();
-            List<String> idkeys2 = new List<string>();
-            idkeys1 = ComPortNames("03EB", "214B");
+            List<String> idkeys1 = ComPortNames("03EB", "214B");
 
-            idkeys2 = ComPortNames("03EB", "214A");
+            List<String> idkeys2 = ComPortNames("03EB", "214A");
 
             idkeys1.AddRange(idkeys2);
             return idkeys1;
@@ -1829,7 +1815,6 @@ namespace GallaDor
                             Board_Info.Content = "Board info unavailable";
                             Fw_Ver.Content = "--------------";
                             com_port_status = serial_port_state.COM_CLOSE;
-                            com_port_status = port_state;
                             connected_sniffer_board = board_type.Invalid_Board1;
                             Radio_Type.Content = "Radio is not connected";
                             teltarex_sniffer_guide.Text = "Click the Sniffer Firmware Button, then program the sniffer Hardware with respective hex image. Select the Teltarex Sniffer COM Port. This will includes all the Com Port which is available in the System. So Selection of COM Port is done with care.";
@@ -2294,8 +2279,7 @@ namespace GallaDor
                                 if (reader.ReadToFollowing("PAGE"))
                                     if (reader.MoveToAttribute("DataRate"))
                                     {
-                                        String DataRate = reader.Value;
-                                        datarates.Add(DataRate);
+                                        datarates.Add(reader.Value);
                                     }
                             }
                             data_rate.ItemsSource = datarates;
@@ -2374,11 +2358,10 @@ namespace GallaDor
                     {
                         fw_in_float = ((float)(sniffer_firmware_version / 100.0)).ToString("00.00");
                         connected_sniffer_firmware_ver = sniffer_firmware_version;
-                        string fw_in_float_str = fw_in_float.ToString();
                         this.Dispatcher.BeginInvoke(
                 (Action)(() =>
                 {
-                        MessageBox.Show("Connected Sniffer Firmware version v" + fw_in_float_str + " is not compatible. Please disconnect and update the firmware manually", "Incompatible Firmware Version", MessageBoxButton.OK, MessageBoxImage.Error);
+                        MessageBox.Show("Connected Sniffer Firmware version v" + fw_in_float + " is not compatible. Please disconnect and update the firmware manually", "Incompatible Firmware Version", MessageBoxButton.OK, MessageBoxImage.Error);
                 }));
                     }
                     timeout_handle.Set();
@@ -2583,7 +2566,6 @@ namespace GallaDor
                     // Timestamps are seconds and microseconds since 1970-01-01
                     // (pcap_wireshark_old_start_time), in UTC.
                     DateTime current_time = DateTime.UtcNow;
-                    us_packet_time = 0;
                     TimeSpan delta_ts = current_time.Subtract(pcap_wireshark_old_start_time);
                     wireshark_bin_write.Write((UInt32)delta_ts.TotalSeconds);
 
@@ -2635,11 +2617,9 @@ namespace GallaDor
         }
         private void Wireshark_File_Save()
         {
-            StringBuilder strFileContents = new StringBuilder();
             String path = "";
             // Empty text is written first, then replaced by copying the Wireshark temp capture
             // over the chosen path.
-            string allFileContents = strFileContents.ToString();
             //Get the File path value of Wireshark.cap in windows default Temporary folder
             string wireshark_temp_path = Path.Combine(Path.GetTempPath(), "Wireshark.cap");
             Wireshark_Sniff_Packet = new FileInfo(wireshark_temp_path);
@@ -2659,7 +2639,7 @@ namespace GallaDor
                 if (saveDlg.ShowDialog() == true)
                 {
                     path = saveDlg.FileName;
-                    File.WriteAllText(path, allFileContents);
+                    File.WriteAllText(path, String.Empty);
                     File.Copy(Wireshark_Sniff_Packet.FullName, path, true);
                 }
             }
@@ -2953,9 +2933,7 @@ namespace GallaDor
 
         private void wireshark_file_save()
         {
-            StringBuilder strFileContents = new StringBuilder();
             String path = "";
-            string allFileContents = strFileContents.ToString();
             //Get the File path value of Wireshark.cap in windows default Temporary folder
             string wireshark_temp_path = Path.Combine(Path.GetTempPath(), "Wireshark.cap");
             Wireshark_Sniff_Packet = new FileInfo(wireshark_temp_path);
@@ -2974,7 +2952,7 @@ namespace GallaDor
                 if (saveDlg.ShowDialog() == true)
                 {
                     path = saveDlg.FileName;
-                    File.WriteAllText(path, allFileContents);
+                    File.WriteAllText(path, String.Empty);
                     File.Copy(Wireshark_Sniff_Packet.FullName, path, true);
                 }
             }
