@@ -1585,7 +1585,7 @@ namespace GallaDor
             // The combo box entries follow the order of baudRates, so baudrate.SelectedIndex is
             // used directly as an index into that array (see COM_UPDATE and baudrate_selection).
             // 115200 is preselected.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < baudRates.Length; i++)
             {
                 baudrate.Items.Add(baudRates[i].ToString());
 
@@ -2165,7 +2165,7 @@ namespace GallaDor
             // teltarex_radio_type and radio are parallel arrays of nine entries, as are
             // fw_teltarex_radio_type and fw_radio. The same index names the radio in both arrays
             // of a pair.
-            byte no_radios = 9;
+            int no_radios = radio.Length;
             sni[0] = (byte)sniffer_commands.GET_RADIO_TYPE;
             sniffer_send_data(1, sni);
             timeout_handle.Reset();
@@ -2182,7 +2182,6 @@ namespace GallaDor
                         sni[0] = (byte)sniffer_commands.GET_FW_RADIO;
                         sniffer_send_data(1, sni);
                         System.Threading.Thread.Sleep(200);
-                        no_radios = 9;
                         for (byte j = 0; j < no_radios; j++)
                         {
                             if (fw_teltarex_radio_type[j] == fw_radio_type)
